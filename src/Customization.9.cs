@@ -4,15 +4,8 @@ using UnityEngine;
 /// Keeps each side's chosen hair, shirt and shoes in PlayerPrefs and copies the chosen sprites onto
 /// both players of that side and onto the customize-screen dummy.
 /// </summary>
-public class Customization : MonoBehaviour {
+public partial class Customization : MonoBehaviour {
 
-	public AnimationCurve easeCurveIn,easeCurveOut;
-	/// <summary>
-	/// Each outline array is read with the same index as its fill array, so hairs_outlines must
-	/// match hairs and shirts_outlines must match shirts in length and order.
-	/// </summary>
-	public Sprite[] hairs,hairs_outlines,shirts,shirts_outlines,shoes;
-	public GameObject MatchSettingsPanel; 
 	/// <summary>
 	/// Steps the red shoe index forward and wraps from the last sprite back to 0, e.g. with 4 shoes
 	/// the index goes 3 to 0.

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Foot collider that reports ground contact to the PlayerScript above it; tag "ground" is lower
+/// Foot collider that reports ground contact to the PlayerController above it; tag "ground" is lower
 /// case here.
 /// </summary>
 public class LegGraundCheck : MonoBehaviour {
@@ -17,11 +17,11 @@ public class LegGraundCheck : MonoBehaviour {
 		if (col.collider.tag == "ground") {
 			if(LeftOrLeg)
 			{
-				GetComponentInParent<PlayerScript>().LeftOnGraund = true;
+				GetComponentInParent<PlayerController>().leftOnGround = true;
 			}
 			if(!LeftOrLeg)
 			{
-				GetComponentInParent<PlayerScript>().RightOnGraound = true;
+				GetComponentInParent<PlayerController>().rightOnGround = true;
 			}
 		}
 		
@@ -32,11 +32,11 @@ public class LegGraundCheck : MonoBehaviour {
 	    if (col.collider.tag == "ground") {
 			if(LeftOrLeg)
 			{
-				GetComponentInParent<PlayerScript>().LeftOnGraund = false;
+				GetComponentInParent<PlayerController>().leftOnGround = false;
 			}
 			if(!LeftOrLeg)
 			{
-				GetComponentInParent<PlayerScript>().RightOnGraound = false;	
+				GetComponentInParent<PlayerController>().rightOnGround = false;	
 			}
 		}		
 	}
