@@ -20,7 +20,19 @@ public static class Program
 
     public static void Main()
     {
-        Environment.SetEnvironmentVariable("WWW_SERVER", GameServer.Start());
+        string server = GameServer.Start();
+        Environment.SetEnvironmentVariable("WWW_SERVER", server);
+        // The game goes online only when the phone's internet check (a plug-in outside src/) has
+        // saved "NetVerified" as netStatus_: here, once the server stand-in answers.
+        try
+        {
+            new System.Net.Http.HttpClient().GetAsync(server).Wait();
+            PlayerPrefs.SetString("netStatus_", "NetVerified");
+        }
+        catch (AggregateException)
+        {
+            // no connection: netStatus_ stays unset
+        }
         Host.Load(Scene.Build);
         string line;
         while (!Host.QuitRequested && (line = Console.ReadLine()) != null)

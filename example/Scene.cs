@@ -20,6 +20,9 @@ public static class Scene
         "twoPlayers_TwoButtonsMode", "cpuvscpuModeButtons", "penaltyMode_oneButtonMode", "multiplayer_RedoneButtonMode",
         "multiplayer_RedtwoButtonsMode", "multiplayer_BlueoneButtonMode", "multiplayer_BluetwoButtonsMode" };
 
+    /// <summary>The coins the daily reward's claim button passes to MainMenuScript.claim.</summary>
+    public const int DailyReward = 100;
+
     public static void Build()
     {
         GameObject camera = Obj("Main Camera", null, "MainCamera");
@@ -51,7 +54,8 @@ public static class Scene
         GoldBars(menu, c);
     }
 
-    /// <summary>The court: floor, baskets at the goal lines, ball, spawn and out points, maps, weather.</summary>
+    /// <summary>The court: floor, baskets at the goal lines (each with its goal trigger), out zones beside the court,
+    /// ball, spawn and out points, maps, weather.</summary>
     static void Court(MainScript m)
     {
         Obj("Floor", null, "Ground").transform.position = new Vector3(0f, -4.6f, 0f);
@@ -69,6 +73,8 @@ public static class Scene
         Point("RedPlayer2SpawnPoint", 8.6f, -3.2f);
         m.blueKale = Basket("Blue", "areaEffectorLeft", -30f);
         m.redKale = Basket("Red", "areaEffectorRight", 30f);
+        Point("BlueAutZone", -11f, -3f).AddComponent<goalTrigger>();
+        Point("RedAutZone", 11f, -3f).AddComponent<goalTrigger>();
 
         GameObject top = Art("Top", null);
         Art("TopShadow", top).AddComponent<DropShadow>();
@@ -79,7 +85,9 @@ public static class Scene
         powerUps_ u = top.AddComponent<powerUps_>();
         foreach (FieldInfo f in typeof(powerUps_).GetFields().Where(f => f.FieldType == typeof(GameObject)))
         {
-            f.SetValue(u, Off(Art(f.Name, null)));
+            GameObject prefab = Off(Art(f.Name, null));
+            prefab.AddComponent<powerUpTake>();
+            f.SetValue(u, prefab);
         }
         m._Top = top;
 
@@ -100,6 +108,7 @@ public static class Scene
         Obj(side + "Rim", Art(side + "onlyPota_", pota), "potaCollider");
         Art(side + "onlyPota_outparts_", pota);
         Obj(effector, pota).AddComponent<areaEffector>();
+        Obj(side + "GoalTrigger", pota).AddComponent<goalTrigger>();
         return pota;
     }
 
@@ -199,7 +208,10 @@ public static class Scene
         {
             Button(code, m.countrypickPanel);
         }
-        Fields(menu, Label, m.dailyRewPanel, "dailyrewLabelAmounthtext1 dailyrewLabelAmounthtext2");
+        string offer = "CLAIM [FFff00]" + DailyReward + " [-]COINS!!!";
+        menu.dailyrewLabelAmounthtext1 = Label("dailyrewLabelAmounthtext1", m.dailyRewPanel, offer);
+        menu.dailyrewLabelAmounthtext2 = Label("dailyrewLabelAmounthtext2", m.dailyRewPanel, offer);
+        Button("claimButton", m.dailyRewPanel); // calls MainMenuScript.claim(DailyReward)
         Zero(Fields(m, Icon, m.dailyRewPanel, "dailygoldSpriteWin dailygoldSpriteWin2 dailygoldSpriteWin3"));
 
         GameObject fixture = m.fixturPanel;

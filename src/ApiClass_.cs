@@ -84,6 +84,7 @@ public class ApiClass_ : MonoBehaviour
             else
             {
                 print("Timeout 3 times - " + my_func);
+                GameObject.Find("MainObj").GetComponent<MainScript>().serverErrorOccurredFirstIn();
             }
             www.Dispose();
             yield break;
@@ -100,6 +101,7 @@ public class ApiClass_ : MonoBehaviour
             else
             {
                 print("Yüklendi ama hata var 3 times - " + my_func);
+                GameObject.Find("MainObj").GetComponent<MainScript>().serverErrorOccurredFirstIn();
             }
             www.Dispose();
             yield break;
@@ -116,6 +118,7 @@ public class ApiClass_ : MonoBehaviour
             else
             {
                 print("Sayfa yüklendi. Hata Yok ama Boş sayfa. 3 times - " + my_func);
+                GameObject.Find("MainObj").GetComponent<MainScript>().serverErrorOccurredFirstIn();
             }
             www.Dispose();
             yield break;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 public partial class Customization : MonoBehaviour {
 	public GameObject[] powerUpTexts;
@@ -392,6 +393,21 @@ public partial class Customization : MonoBehaviour {
     {
         GameObject.Find("MainObj").GetComponent<MainScript>().matchSettingsInitialize();
         GameObject.Find("MainObj").GetComponent<MainScript>().matchSettingsBGinit();
+    }
+
+    /// <summary>
+    /// Shows the saved match settings on their labels with the arrow buttons' texts. It waits one
+    /// frame so that startCheckSet has read them into MainScript (MapStatus_ holds the map text).
+    /// </summary>
+    IEnumerator setet()
+    {
+        yield return null;
+        for (int i = 0; i < 2; i++)
+        {
+            powerUpTexts[i].GetComponent<UILabel>().text = m.powerUps ? "ON" : "OFF";
+            weatherTexts[i].GetComponent<UILabel>().text = m.weatherStatus_ == "rain" ? "RAIN" : m.weatherStatus_ == "snow" ? "SNOW" : "NORMAL";
+            backgroundTexts[i].GetComponent<UILabel>().text = m.MapStatus_;
+        }
     }
 
   

@@ -101,6 +101,15 @@ public class MainMenuScript : MonoBehaviour
 		}
 
 		/// <summary>
+		/// The daily reward's claim button: a button can't start a coroutine, so this starts
+		/// claimclaim with the amount the button passes.
+		/// </summary>
+		public void claim (int GoldAmounth)
+		{
+				StartCoroutine (claimclaim (GoldAmounth));
+		}
+
+		/// <summary>
 		/// Random look for the blue CPU side outside tournaments. Pivot and guard share one skin
 		/// colour, but each gets its own hair style.
 		/// </summary>
@@ -728,6 +737,7 @@ public class MainMenuScript : MonoBehaviour
 		public void penaltyMode ()
 		{
 
+				GameObject.Find ("PluginDeposu").gameObject.GetComponent<adsManager> ().requestIntAd ();
 				TweenAlpha.Begin (GameObject.Find ("MainMenuButtonsPanel"), 0.1f, 0);
 				GameObject.Find ("MainObj").gameObject.GetComponent<MainScript> ().penaltyMode_oneButtonIn ();
 				GameObject.Find ("MainObj").gameObject.GetComponent<MainScript> ()._penaltymode = true;

@@ -3041,6 +3041,7 @@ public class MainScript : MonoBehaviour {
 				backMenuButtonAfterWin.SetActive (true);
             } else if (PlayerPrefs.GetInt("tournamentMatchStatus") == 2 && PlayerPrefs.GetInt("tournament_firstMatch_Status") == 1) {
                 getRewardAfterSecondWininTournament.SetActive(true);
+                afterrewCount2.GetComponent<UILabel>().text = getRewardText.GetComponent<UILabel>().text;
             }
         }
         fiksturStartbuttonMatch1.SetActive(false);
@@ -3620,6 +3621,7 @@ public class MainScript : MonoBehaviour {
     IEnumerator gameAndAdsinComingEndless() {
         yield return new WaitForSeconds(0.05f);
         GameObject.Find("PluginDeposu").gameObject.GetComponent<adsManager>().showIntAd();
+        GameObject.Find("PluginDeposu").gameObject.GetComponent<adsManager>().requestIntAd();
     }
 
     /// <summary>

@@ -77,4 +77,17 @@ public static class Play
     {
         Assert.True(Host.Errors.Count == 0, string.Join(Environment.NewLine, Host.Errors));
     }
+
+    /// <summary>Runs frames of 1/50 s, a millisecond of real time apart, until done() holds: replies
+    /// of the stand-in server arrive on other threads. Fails after realSeconds of real time.</summary>
+    public static void Until(Func<bool> done, double realSeconds = 20)
+    {
+        System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
+        while (!done())
+        {
+            Assert.True(clock.Elapsed.TotalSeconds < realSeconds, "timed out; errors: " + string.Join(Environment.NewLine, Host.Errors));
+            Host.Frame(0.02f);
+            System.Threading.Thread.Sleep(1);
+        }
+    }
 }
