@@ -2,6 +2,7 @@
 // then runs frames of game time while reading one command a line from standard input:
 //   tap <object> <Script.method> [arg]   call a public method of the object's script, as a button does
 //   key <KeyCode>                        press a key for the next frame
+//   type <object> <text>                 type into an input field: the text of its label
 //   wait <seconds>                       run that much game time
 //   contact <a> <b> [collision|trigger] [enter|exit|stay]   report a contact, as the physics would
 //   show                                 print what the screen shows, and the saved coins
@@ -65,6 +66,9 @@ public static class Program
                 return;
             case "tap":
                 Tap(Find(w[1]), w[2], w.Length > 3 ? w[3] : null);
+                break;
+            case "type":
+                Find(w[1]).GetComponent<UILabel>().text = string.Join(" ", w.Skip(2));
                 break;
             case "key":
                 Host.PressKey(Enum.Parse<KeyCode>(w[1]));
