@@ -106,10 +106,10 @@ namespace UnityEngine
                 if (mb.started && Live(mb)) Send(mb, "Update");
             foreach (MonoBehaviour mb in Behaviours())
                 foreach (Routine r in mb.routines.ToArray())
-                    if (!(r.wait is WaitForEndOfFrame) && Ready(r) && Live(mb)) Step(mb, r);
+                    if (!(r.wait is WaitForEndOfFrame) && Ready(r) && Running(mb)) Step(mb, r);
             foreach (MonoBehaviour mb in Behaviours())
                 foreach (Routine r in mb.routines.ToArray())
-                    if (r.wait is WaitForEndOfFrame && !r.done && Live(mb)) Step(mb, r);
+                    if (r.wait is WaitForEndOfFrame && !r.done && Running(mb)) Step(mb, r);
 
             foreach (Object o in destroyQueue.ToArray())
             {
@@ -164,7 +164,13 @@ namespace UnityEngine
 
         private static bool Live(MonoBehaviour mb)
         {
-            return !mb.destroyed && mb.enabled && mb.gameObject.awake && ActiveInHierarchy(mb.gameObject);
+            return Running(mb) && mb.enabled && mb.gameObject.awake;
+        }
+
+        /// <summary>Coroutines go on while their behaviour is disabled, as in Unity.</summary>
+        private static bool Running(MonoBehaviour mb)
+        {
+            return !mb.destroyed && ActiveInHierarchy(mb.gameObject);
         }
 
         private static bool Ready(Routine r)
