@@ -56,7 +56,7 @@ public class MatchTests
     /// <summary>How many jumps the player has made: each adds ziplama_factor over one physics step.</summary>
     private static int Jumps(string player)
     {
-        float oneJump = Play.Get<PlayerController>(player).ziplama_factor * 0.02f / Play.Get<Rigidbody2D>(player).mass;
+        float oneJump = Play.Get<PlayerController>(player).ziplama_factor * 0.02f;
         return (int)Math.Round(Play.Get<Rigidbody2D>(player).velocity.y / oneJump);
     }
 

@@ -31,12 +31,10 @@ namespace UnityEngine
         public Vector2 velocity { get; set; }
         public float angularVelocity { get; set; }
         public bool isKinematic { get; set; }
-        public float mass = 1f;
-
-        /// <summary>A force acts over one 0.02 s physics step.</summary>
+        /// <summary>A force acts on a body of mass 1 over one 0.02 s physics step.</summary>
         public void AddForce(Vector2 force)
         {
-            velocity = velocity + force * (0.02f / mass);
+            velocity = velocity + force * 0.02f;
         }
     }
 

@@ -97,11 +97,9 @@ namespace UnityEngine
     {
         public Bounds(Vector3 center, Vector3 size)
         {
-            this.center = center;
             extents = size / 2f;
         }
 
-        public Vector3 center { get; set; }
         public Vector3 extents { get; set; }
     }
 
