@@ -6,6 +6,7 @@ using Xunit;
 public class StartTests
 {
     static readonly string[] Toggles = { "musicToggleSprite", "effectsToggleSprite", "replaysToggleSprite", "twoButtonsToggleSprite", "endlessToggleSprite" };
+    static readonly string[] ToggleKeys = { "musicToggleStatus", "effectToggleStatus", "replaysToggleStatus", "twoButtonsToggleStatus", "endlessToggleStatus" };
 
     static float Alpha(string name)
     {
@@ -120,8 +121,7 @@ public class StartTests
         Assert.Equal(0f, Alpha("everyPlayOpenButton"));
         Assert.False(m.oneButtonMode);
         Assert.Equal(500, m.goalThreshold);
-        Assert.Equal(new[] { 1, 1, 0, 0, 1 }, new[] { "musicToggleStatus", "effectToggleStatus", "replaysToggleStatus",
-            "twoButtonsToggleStatus", "endlessToggleStatus" }.Select(PlayerPrefs.GetInt));
+        Assert.Equal(new[] { 1, 1, 0, 0, 1 }, ToggleKeys.Select(PlayerPrefs.GetInt));
 
         Play.Key(KeyCode.Escape);
         Play.Wait(0.4f);
@@ -162,8 +162,7 @@ public class StartTests
         Assert.Equal(1f, Alpha("everyPlayOpenButton"));
         Assert.True(m.oneButtonMode);
         Assert.Equal(5, m.goalThreshold);
-        Assert.Equal(new[] { 0, 0, 1, 1, 0 }, new[] { "musicToggleStatus", "effectToggleStatus", "replaysToggleStatus",
-            "twoButtonsToggleStatus", "endlessToggleStatus" }.Select(PlayerPrefs.GetInt));
+        Assert.Equal(new[] { 0, 0, 1, 1, 0 }, ToggleKeys.Select(PlayerPrefs.GetInt));
     }
 
     [Fact]
