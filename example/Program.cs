@@ -8,6 +8,8 @@
 //   show                                 print what the screen shows, and the saved coins
 //   coins                                print the saved coins
 // Objects are named as in the scene; a child is reached with a path, e.g. RedPlayer1/Head.
+// What the game saved is read from playerprefs.txt in the current directory at the start and written
+// there when the game quits or the input ends; deleting the file starts afresh.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -18,11 +20,14 @@ using UnityEngine;
 public static class Program
 {
     const float FrameTime = 0.02f;
+    /// <summary>What the game saved, kept between runs as Unity keeps PlayerPrefs on the device.</summary>
+    const string PrefsFile = "playerprefs.txt";
 
     public static void Main()
     {
         string server = GameServer.Start();
         Environment.SetEnvironmentVariable("WWW_SERVER", server);
+        Host.LoadPrefs(PrefsFile);
         // The game goes online only when the phone's internet check (a plug-in outside src/) has
         // saved "NetVerified" as netStatus_: here, once the server stand-in answers.
         try
@@ -54,6 +59,7 @@ public static class Program
                 Console.WriteLine("? " + line + ": " + e.Message);
             }
         }
+        Host.SavePrefs(PrefsFile);
         Console.WriteLine(Host.Errors.Count + " errors");
         Host.Errors.ForEach(error => Console.WriteLine("error: " + error));
     }

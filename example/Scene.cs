@@ -296,8 +296,8 @@ public static class Scene
             Set(c, "kafalar_" + Roles[i], Many(Art, "Kafa", 5, dummy));
             Set(c, "tenParcalari_" + Roles[i], Many(Art, "Skin", 3, dummy));
         }
-        Looks("Blue", panel);
-        menu.redCustPanel = Looks("Red", panel);
+        Looks("Blue", ui);
+        menu.redCustPanel = Looks("Red", ui);
 
         c.easeCurveIn = new AnimationCurve();
         c.easeCurveOut = new AnimationCurve();
@@ -319,7 +319,8 @@ public static class Scene
         c.formaFiyatListesiGold = c.formaFiyatListesiGoldint.Select(p => p.ToString()).ToArray();
     }
 
-    /// <summary>A side's hair, shirt and shoes panel (slid in from above) with the figure it dresses.</summary>
+    /// <summary>A side's hair, shirt and shoes panel (slid in from above, transparent) with the figure it dresses:
+    /// active at launch, so that Customization.StartOutfitControl finds the figure's parts by name.</summary>
     static GameObject Looks(string side, GameObject parent)
     {
         GameObject looks = Panel(side + "CustomizePanel", parent, true);

@@ -1203,7 +1203,7 @@ public class ApiClass_ : MonoBehaviour
         if (PlayerPrefs.GetString("netStatus_") == "NetVerified" && GameObject.Find("MainObj").gameObject.GetComponent<MainScript>().mpRoomEnterSpamFlag && PlayerPrefs.GetInt("isMultiplayer_") == 0)
         {
             print("mp room 1");
-            if (PlayerPrefs.GetInt("currentGold_") >= 300)
+            if (PlayerPrefs.GetInt("currentGold_") >= 350)
             {
                 PlayerPrefs.SetString("lastJoinedRoomId", "2");
                 string url = "http://game-server.example/basketoyunu_new/import.php?getUsers2" + "&user_id=" + PlayerPrefs.GetString("myUserID") + "&score_limit=200" + "&hash=" + PlayerPrefs.GetString("currentHash");

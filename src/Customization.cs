@@ -396,11 +396,27 @@ public partial class Customization : MonoBehaviour {
     }
 
     /// <summary>
-    /// Shows the saved match settings on their labels with the arrow buttons' texts. It waits one
-    /// frame so that startCheckSet has read them into MainScript (MapStatus_ holds the map text).
+    /// Before its first yield, so before startCheckSet and the sira starts read them: shows the saved
+    /// coins, unlocks the jerseys saved as bought and puts the saved looks on. Then shows the saved
+    /// match settings on their labels with the arrow buttons' texts. It waits one frame so that
+    /// startCheckSet has read them into MainScript (MapStatus_ holds the map text).
     /// </summary>
     IEnumerator setet()
     {
+        for (int i = 0; i < goldBarLabels.Length; i++)
+        {
+            goldBarLabels[i].GetComponent<UILabel>().text = PlayerPrefs.GetInt("currentGold_").ToString();
+        }
+        bool[][] locks = { formalarLockStatusBluePivot, formalarLockStatusBlueGuard, formalarLockStatusRedPivot, formalarLockStatusRedGuard };
+        string[] roles = { "BluePivot", "BlueGuard", "RedPivot", "RedGuard" };
+        for (int r = 0; r < locks.Length; r++)
+        {
+            for (int i = 0; i < locks[r].Length; i++)
+            {
+                locks[r][i] &= PlayerPrefs.GetInt("formalarLockStatus" + roles[r] + i, 1) != 0;
+            }
+        }
+        StartOutfitControl();
         yield return null;
         for (int i = 0; i < 2; i++)
         {

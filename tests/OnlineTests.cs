@@ -278,10 +278,10 @@ public class OnlineTests
     }
 
     [Fact]
-    public void RoomsNeedTenThreeHundredOrAThousandCoinsElseTheNotEnoughCoinsPanelOpens()
+    public void RoomsNeedTenThreeHundredFiftyOrAThousandCoinsElseTheNotEnoughCoinsPanelOpens()
     {
         Register("Ayse");
-        int[] needs = { 10, 300, 1000 };
+        int[] needs = { 10, 350, 1000 };
         Action[] rooms = { () => Api.mpRoom_1(), () => Api.mpRoom_2(), () => Api.mpRoom_3() };
         for (int i = 0; i < 3; i++)
         {

@@ -203,6 +203,16 @@ public class ShopTests
         Play.Wait(0.3f);
         Assert.Equal(39, PlayerPrefs.GetInt("sira_redpivot"));
         Play.NoErrors();
+
+        // Still unlocked at the next launch, for the other roles too; an unbought jersey stays locked.
+        Play.Launch(false);
+        Play.Menu.onePlayerStart();
+        Looks.blueguard();
+        Looks.blueguardLeft();
+        Assert.False(Play.Shown("BUYCURRENTFORMblueguard"));
+        Looks.blueguardLeft();
+        Assert.True(Play.Shown("BUYCURRENTFORMblueguard"));
+        Play.NoErrors();
     }
 
     [Fact]
@@ -266,6 +276,12 @@ public class ShopTests
         Assert.Equal("shoes4", Sprite("BluePlayer2", "Shoes1"));
         Assert.Equal("shoes4", Sprite("BLUECustomizeDummyShoes2"));
         Play.NoErrors();
+
+        Play.Launch(false);
+        Assert.Equal("hair2", Sprite("RedPlayer2", "Hair"));
+        Assert.Equal("shirt5", Sprite("REDCustomizeDummy"));
+        Assert.Equal("shoes4", Sprite("BluePlayer1", "Shoes2"));
+        Play.NoErrors();
     }
 
     [Fact]
@@ -321,7 +337,7 @@ public class ShopTests
         Assert.Equal("ON", Play.Text("powerUpText1"));
         Assert.Equal("SNOW", Play.Text("weatherText2"));
         Assert.Equal("RANDOM", Play.Text("backgroundText1"));
-        Assert.Equal(new[] { 1, 2, 6 }, new[] { "powerUpStatus_", "weatherStatus_", "mapStatus_" }.Select(PlayerPrefs.GetInt));
+        Assert.Equal(new[] { 1, 2, 6 }, new[] { "powerUpStatus_", "weatherStatus_", "mapStatus_" }.Select(k => PlayerPrefs.GetInt(k)));
 
         Play.Relaunch();
         Play.Wait(0.1f);

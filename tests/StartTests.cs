@@ -121,7 +121,7 @@ public class StartTests
         Assert.Equal(0f, Alpha("everyPlayOpenButton"));
         Assert.False(m.oneButtonMode);
         Assert.Equal(500, m.goalThreshold);
-        Assert.Equal(new[] { 1, 1, 0, 0, 1 }, ToggleKeys.Select(PlayerPrefs.GetInt));
+        Assert.Equal(new[] { 1, 1, 0, 0, 1 }, ToggleKeys.Select(k => PlayerPrefs.GetInt(k)));
 
         Play.Key(KeyCode.Escape);
         Play.Wait(0.4f);
@@ -162,7 +162,7 @@ public class StartTests
         Assert.Equal(1f, Alpha("everyPlayOpenButton"));
         Assert.True(m.oneButtonMode);
         Assert.Equal(5, m.goalThreshold);
-        Assert.Equal(new[] { 0, 0, 1, 1, 0 }, ToggleKeys.Select(PlayerPrefs.GetInt));
+        Assert.Equal(new[] { 0, 0, 1, 1, 0 }, ToggleKeys.Select(k => PlayerPrefs.GetInt(k)));
     }
 
     [Fact]
@@ -176,6 +176,11 @@ public class StartTests
         Assert.All(Enumerable.Range(1, 6), i => Assert.Equal(Scene.DailyReward.ToString(), Play.Text("goldBarLabel" + i)));
         Assert.Equal("YOU GOT [FFff00]100 [-]COINS!!!", Play.Text("dailyrewLabelAmounthtext1"));
         Assert.False(Play.Shown("dailyRewPanel"));
+        Play.NoErrors();
+
+        Play.Launch(false);
+        Assert.False(Play.Shown("dailyRewPanel"));
+        Assert.All(Enumerable.Range(1, 6), i => Assert.Equal(Scene.DailyReward.ToString(), Play.Text("goldBarLabel" + i)));
         Play.NoErrors();
     }
 

@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 
@@ -74,6 +75,21 @@ namespace UnityEngine
             Platform = RuntimePlatform.Android;
             Time.timeScale = 1f;
             Time.time = 0f;
+        }
+
+        /// <summary>Reads the preferences saved by SavePrefs, as Unity reads them from the device at launch;
+        /// a missing file leaves them as they are.</summary>
+        public static void LoadPrefs(string path)
+        {
+            if (!File.Exists(path)) return;
+            foreach (string[] f in File.ReadAllLines(path).Select(l => l.Split('\t', 3)))
+                PlayerPrefs.values[f[0]] = f[1] == "i" ? int.Parse(f[2]) : f[2];
+        }
+
+        /// <summary>Writes the preferences, one a line: key, i (int) or s (string), value, tab-separated.</summary>
+        public static void SavePrefs(string path)
+        {
+            File.WriteAllLines(path, PlayerPrefs.values.Select(p => p.Key + "\t" + (p.Value is int ? "i" : "s") + "\t" + p.Value));
         }
 
         public static void PressKey(KeyCode key)

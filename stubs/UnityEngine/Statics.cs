@@ -54,11 +54,16 @@ namespace UnityEngine
 
     public static class PlayerPrefs
     {
-        private static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+        internal static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 
         public static int GetInt(string key)
         {
-            return values.TryGetValue(key, out object v) && v is int i ? i : 0;
+            return GetInt(key, 0);
+        }
+
+        public static int GetInt(string key, int defaultValue)
+        {
+            return values.TryGetValue(key, out object v) && v is int i ? i : defaultValue;
         }
 
         public static void SetInt(string key, int value)
