@@ -5,7 +5,8 @@
 //   type <object> <text>                 type into an input field: the text of its label
 //   wait <seconds>                       run that much game time
 //   contact <a> <b> [collision|trigger] [enter|exit|stay]   report a contact, as the physics would
-//   show                                 print what the screen shows, and the saved coins
+//   show                                 print what the screen shows, the replay and interstitial counters, the saved coins
+//   look <object>                        print an object's local scale and, with a Rigidbody2D, its velocity
 //   coins                                print the saved coins
 // Objects are named as in the scene; a child is reached with a path, e.g. RedPlayer1/Head.
 // What the game saved is read from playerprefs.txt in the current directory at the start and written
@@ -89,6 +90,11 @@ public static class Program
             case "show":
                 Show();
                 return;
+            case "look":
+                GameObject go = Find(w[1]);
+                Rigidbody2D body = go.GetComponent<Rigidbody2D>();
+                Console.WriteLine(w[1] + ": scale " + go.transform.localScale + (body != null ? " velocity " + body.velocity : ""));
+                return;
             case "coins":
                 Console.WriteLine("coins: " + PlayerPrefs.GetInt("currentGold_"));
                 return;
@@ -144,6 +150,8 @@ public static class Program
             UISprite sprite = go.GetComponent<UISprite>();
             Console.WriteLine("  " + go.name + (label != null ? ": " + label.text : sprite != null ? " [" + sprite.spriteName + "]" : ""));
         }
+        Console.WriteLine("replays: recording " + Everyplay.IsRecording() + ", played " + Everyplay.PlayCount + ", panel opened " + Everyplay.ShowCount);
+        Console.WriteLine("interstitials shown: " + GoogleMobileAds.Api.InterstitialAd.ShownCount + ", last unit " + GoogleMobileAds.Api.InterstitialAd.LastShownUnitId);
         Console.WriteLine("coins: " + PlayerPrefs.GetInt("currentGold_"));
     }
 
