@@ -10,7 +10,8 @@
 //   coins                                print the saved coins
 // Objects are named as in the scene; a child is reached with a path, e.g. RedPlayer1/Head.
 // What the game saved is read from playerprefs.txt in the current directory at the start and written
-// there when the game quits or the input ends; deleting the file starts afresh.
+// there when the game quits or the input ends, the server stand-in's players likewise from gameserver.json;
+// deleting the files starts afresh.
 using System;
 using System.Collections;
 using System.Globalization;
@@ -23,12 +24,15 @@ public static class Program
     const float FrameTime = 0.02f;
     /// <summary>What the game saved, kept between runs as Unity keeps PlayerPrefs on the device.</summary>
     const string PrefsFile = "playerprefs.txt";
+    /// <summary>The server stand-in's players, kept between runs as the game's server keeps them.</summary>
+    const string ServerFile = "gameserver.json";
 
     public static void Main()
     {
         string server = GameServer.Start();
         Environment.SetEnvironmentVariable("WWW_SERVER", server);
         Host.LoadPrefs(PrefsFile);
+        GameServer.Load(ServerFile);
         // The game goes online only when the phone's internet check (a plug-in outside src/) has
         // saved "NetVerified" as netStatus_: here, once the server stand-in answers.
         try
@@ -61,6 +65,7 @@ public static class Program
             }
         }
         Host.SavePrefs(PrefsFile);
+        GameServer.Save(ServerFile);
         Console.WriteLine(Host.Errors.Count + " errors");
         Host.Errors.ForEach(error => Console.WriteLine("error: " + error));
     }

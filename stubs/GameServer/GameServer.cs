@@ -105,6 +105,29 @@ public static class GameServer
         }
     }
 
+    /// <summary>Reads the table written by Save, as the real server keeps its players between runs;
+    /// a missing file leaves the seeded table.</summary>
+    public static void Load(string path)
+    {
+        lock (gate)
+        {
+            if (File.Exists(path))
+            {
+                players.Clear();
+                players.AddRange(JsonMapper.ToObject<List<Player>>(File.ReadAllText(path)));
+                nextId = players.Max(p => int.Parse(p.Id)) + 1;
+            }
+        }
+    }
+
+    public static void Save(string path)
+    {
+        lock (gate)
+        {
+            File.WriteAllText(path, JsonMapper.ToJson(players));
+        }
+    }
+
     /// <summary>The next `times` requests of that action (the word after '?' in import.php, or
     /// "oyun_adscode"; null for any) get this fault instead of their reply.</summary>
     public static void Fail(ServerFault fault, int times = 1, string action = null)
