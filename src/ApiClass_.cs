@@ -130,6 +130,7 @@ public class ApiClass_ : MonoBehaviour
         {
             LitJson.JsonData data = LitJson.JsonMapper.ToObject(www.text);
             StartCoroutine(my_func, data);
+            www.Dispose();
         }
         catch (LitJson.JsonException)
         {
@@ -586,7 +587,7 @@ public class ApiClass_ : MonoBehaviour
         {
             print("Oyun baslatilmak için hazır. Rakip random şekilde seçilmeye çalışılıyor.");
             float waitTime = UnityEngine.Random.Range(1f, 2.0f);
-            for (int i = 0; i < (int)waitTime / 0.2f; i++)
+            for (int i = 0; i < (int)(waitTime / 0.2f); i++)
             {
                 yield return new WaitForSeconds(0.2f);
                 int tempRand = UnityEngine.Random.Range(0, PlayerPrefs.GetInt("WhichOppFound_"));

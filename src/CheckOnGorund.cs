@@ -17,8 +17,14 @@ public class CheckOnGorund : MonoBehaviour
 
 
     /// <summary>
-    /// The flag is only reset on exit, so touching two ground objects and leaving one clears it.
+    /// Stay sets the flag again every physics step, so leaving one of two ground objects clears it
+    /// only until the next step.
     /// </summary>
+    private void OnCollisionStay2D(Collision2D col)
+    {
+        OnCollisionEnter2D(col);
+    }
+
     private void OnCollisionEnter2D(Collision2D col)
     {
         if (col.gameObject.tag == "ground")

@@ -22,12 +22,11 @@ public class FPSDisplay : MonoBehaviour
     {
         if (fpsCountingStarted == true && canChecked_onetime == true)
         {
-            // Smooths the frame time as a moving average with weight 0.1, so one slow frame moves
-            // the reading only a tenth of the way.
-            deltaTime += (Time.deltaTime - deltaTime) * 0.1f;
-            // Dividing by timeScale gives frames per real second of game time; a timeScale of 0
-            // makes fps 0.
-            fps = Time.timeScale / deltaTime;
+            // Smooths the real frame time as a moving average with weight 0.1, so one slow frame
+            // moves the reading only a tenth of the way.
+            deltaTime += (Time.unscaledDeltaTime - deltaTime) * 0.1f;
+            // Frames per real second, so a pause (timeScale 0) does not make fps 0.
+            fps = 1f / deltaTime;
         }
 
     }

@@ -9,9 +9,14 @@ public class LegGraundCheck : MonoBehaviour {
 	public bool LeftOrLeg;
 
 	/// <summary>
-	/// Only enter and exit are used, so a foot already on the ground when this is enabled is not
-	/// reported.
+	/// Stay reports the contact again every physics step, so a foot that leaves one ground collider
+	/// while it rests on another is on the ground again.
 	/// </summary>
+	void OnCollisionStay2D(Collision2D col)
+	{
+		OnCollisionEnter2D(col);
+	}
+
 	void OnCollisionEnter2D(Collision2D col)
 	{
 		if (col.collider.tag == "ground") {

@@ -353,10 +353,9 @@ public class MainScript : MonoBehaviour {
 			MapStatus_ = "RANDOM";
 			mapDisabler ();
 			int yehElCin = PlayerPrefs.GetInt ("lastMapId_");
-			// This variant uses Length-2, so its random pick ranges over 0 to Length-3.
-			int temp = Random.Range (0, mapList.Length-2);
+			int temp = Random.Range (0, mapList.Length-1);
 			while (yehElCin == temp) {
-				temp = Random.Range (0, mapList.Length-2);
+				temp = Random.Range (0, mapList.Length-1);
 			}
 			mapList [temp].SetActive (true);
 		}

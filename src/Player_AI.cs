@@ -124,6 +124,7 @@ using System.Collections; using System.Collections.Generic; using UnityEngine; p
                 yield return new WaitForSeconds(.5f);
                 GameObject.Find("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls>().twoplayersBlue_onebuttonmodeKickHold();
                 yield return new WaitForSeconds(1f);
+                GameObject.Find("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls>().twoplayersBlue_onebuttonmodeKickRelease();
             }
         }
 

@@ -132,6 +132,7 @@ public class powerUps_ : MonoBehaviour
             // BluePota has the lower x. Y is drawn from -6 to 6 and z is fixed at 0.
             SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 2f, redPota.transform.position.x - 2f), Random.Range(-6f, 6f), 0);
             lastSpawnLocation = SpawnLocation;
+            randlastSpawnLocation = 0;
         }
         else
         {
@@ -141,6 +142,7 @@ public class powerUps_ : MonoBehaviour
             {
                 SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 2f, redPota.transform.position.x - 2f), Random.Range(-6f, 6f), 0);
             }
+            lastSpawnLocation = SpawnLocation;
         }
 
 
@@ -402,7 +404,7 @@ public class powerUps_ : MonoBehaviour
         StopCoroutine("powerUp_PlayerJumpIncrease");
         StopCoroutine("powerUp_PlayerJumpDecrease");
         // These defaults (5500 for Player2, 4300 for Player1) are repeated at the end of both jump
-        // coroutines. All copies must change together.
+        // coroutines and in the two methods that start them. All copies must change together.
         GameObject.Find("RedPlayer2").GetComponent<PlayerController>().ziplama_factor = 5500f;
         GameObject.Find("RedPlayer1").GetComponent<PlayerController>().ziplama_factor = 4300f;
 
@@ -456,9 +458,13 @@ public class powerUps_ : MonoBehaviour
     public void PlayerBig(int team)
     {
         // Both size coroutines are stopped first, so at most one player-size timer runs at a time,
-        // shared by both teams.
+        // shared by both teams. A stopped one skips its restore step, so the other team is
+        // restored here.
         StopCoroutine("powerUp_PlayerBigger");
         StopCoroutine("powerUp_PlayerSmaller");
+        string other = team == 0 ? "Blue" : "Red";
+        GameObject.Find(other + "Player2").gameObject.transform.DOScale(PlayernormalVector3, bigAndSmallAnimTimer);
+        GameObject.Find(other + "Player1").gameObject.transform.DOScale(PlayernormalVector3, bigAndSmallAnimTimer);
         // The string overload passes exactly one argument, so team reaches whichTeam. 0 is red, 1
         // is blue. Any other value changes nothing but still waits 7 seconds.
         StartCoroutine("powerUp_PlayerBigger", team);
@@ -468,6 +474,9 @@ public class powerUps_ : MonoBehaviour
     {
         StopCoroutine("powerUp_PlayerBigger");
         StopCoroutine("powerUp_PlayerSmaller");
+        string other = team == 0 ? "Blue" : "Red";
+        GameObject.Find(other + "Player2").gameObject.transform.DOScale(PlayernormalVector3, bigAndSmallAnimTimer);
+        GameObject.Find(other + "Player1").gameObject.transform.DOScale(PlayernormalVector3, bigAndSmallAnimTimer);
         StartCoroutine("powerUp_PlayerSmaller", team);
     }
 
@@ -534,8 +543,13 @@ public class powerUps_ : MonoBehaviour
 
     public void PlayerJumpIncrease(int team)
     {
+        // A stopped jump effect skips its restore step, so the other team's defaults are put back
+        // here.
         StopCoroutine("powerUp_PlayerJumpIncrease");
         StopCoroutine("powerUp_PlayerJumpDecrease");
+        string other = team == 0 ? "Blue" : "Red";
+        GameObject.Find(other + "Player2").GetComponent<PlayerController>().ziplama_factor = 5500f;
+        GameObject.Find(other + "Player1").GetComponent<PlayerController>().ziplama_factor = 4300f;
         StartCoroutine("powerUp_PlayerJumpIncrease", team);
 
 
@@ -544,6 +558,9 @@ public class powerUps_ : MonoBehaviour
     {
         StopCoroutine("powerUp_PlayerJumpIncrease");
         StopCoroutine("powerUp_PlayerJumpDecrease");
+        string other = team == 0 ? "Blue" : "Red";
+        GameObject.Find(other + "Player2").GetComponent<PlayerController>().ziplama_factor = 5500f;
+        GameObject.Find(other + "Player1").GetComponent<PlayerController>().ziplama_factor = 4300f;
         StartCoroutine("powerUp_PlayerJumpDecrease", team);
     }
     public IEnumerator powerUp_PlayerJumpIncrease(int whichTeam)
@@ -606,8 +623,12 @@ public class powerUps_ : MonoBehaviour
     public void PlayerFreeze(int team)
     {
         // At most one freeze timer runs at a time, shared by both teams. The freeze lasts 4
-        // seconds, shorter than the other effects.
+        // seconds, shorter than the other effects. A stopped freeze skips its unfreeze step, so
+        // the other team is unfrozen here.
         StopCoroutine("powerUp_PlayerFreeze");
+        string other = team == 0 ? "Blue" : "Red";
+        GameObject.Find(other + "Player2").gameObject.GetComponent<PlayerController>().unfreezePlayer();
+        GameObject.Find(other + "Player1").gameObject.GetComponent<PlayerController>().unfreezePlayer();
         StartCoroutine("powerUp_PlayerFreeze", team);
     }
     public IEnumerator powerUp_PlayerFreeze(int whichTeam)
@@ -641,15 +662,24 @@ public class powerUps_ : MonoBehaviour
     //TAHTA
     public void PlayerBasketIncrease(int team)
     {
-        // At most one basket timer runs at a time, shared by both teams.
+        // At most one basket timer runs at a time, shared by both teams. A stopped one skips its
+        // restore step, so the other team's basket is restored here.
         StopCoroutine("powerUp_BasketIncrease");
         StopCoroutine("powerUp_BasketDecrease");
+        string other = team == 0 ? "BlueonlyPota_" : "RedonlyPota_";
+        GameObject.Find(other).transform.DOScale(new Vector3(1f, 1f, 1f), bigAndSmallAnimTimer / 2f);
+        GameObject.Find(other).transform.DOLocalMove(new Vector3(0f, 0f, 0f), bigAndSmallAnimTimer / 2f);
+        GameObject.Find(other + "outparts_").transform.DOLocalMove(new Vector3(0f, 0, 0), bigAndSmallAnimTimer / 2f);
         StartCoroutine("powerUp_BasketIncrease", team);
     }
     public void PlayerBasketDecrease(int team)
     {
         StopCoroutine("powerUp_BasketIncrease");
         StopCoroutine("powerUp_BasketDecrease");
+        string other = team == 0 ? "BlueonlyPota_" : "RedonlyPota_";
+        GameObject.Find(other).transform.DOScale(new Vector3(1f, 1f, 1f), bigAndSmallAnimTimer / 2f);
+        GameObject.Find(other).transform.DOLocalMove(new Vector3(0f, 0f, 0f), bigAndSmallAnimTimer / 2f);
+        GameObject.Find(other + "outparts_").transform.DOLocalMove(new Vector3(0f, 0, 0), bigAndSmallAnimTimer / 2f);
         StartCoroutine("powerUp_BasketDecrease", team);
     }
 

@@ -299,6 +299,22 @@ public class MatchTests
     }
 
     [Fact]
+    public void QuittingWhileTheCpuHoldsBluesKickOffLeavesTheButtonReleased()
+    {
+        Launch();
+        StartFromMenu(m => m.onePlayerStart());
+        // A red goal: blue kicks off, and 8.7 s on the CPU holds blue's button for 1 s.
+        Ball("BlueGoalTrigger", 9f);
+        Play.Main.returnMenuinGame();
+        Play.Wait(2f);
+        Land();
+        int jumps = Jumps("BluePlayer1");
+        Controls.twoplayersBlue_onebuttonmodeKickHold();
+        Assert.Equal(jumps + 1, Jumps("BluePlayer1"));
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void RematchInGameStartsFromZero()
     {
         Launch();

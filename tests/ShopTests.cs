@@ -470,6 +470,33 @@ public class ShopTests
     }
 
     [Fact]
+    public void AnEffectTakenForOneTeamEndsTheOtherTeamsEffectOfItsKind()
+    {
+        // What red takes first, what then ends it (taken by that team) and red's normal value.
+        var pairs = new[]
+        {
+            ("GREENpowerupPlayerBigger", "blue", "REDpowerupPlayerSmaller", "RedPlayer1", 1f),
+            ("GREENpowerupPlayerJumpIncrease", "blue", "REDpowerupPlayerJumpDecrease", "RedPlayer2 force", 5500f),
+            ("REDpowerupPlayerOwnFreeze", "red", "GREENpowerupPlayerOppFreeze", "RedPlayer1 jumps", 1f),
+            ("REDpowerupBasketOwnIncrease", "blue", "GREENpowerupBasketOwnDecrease", "RedonlyPota_", 1f),
+        };
+        foreach (var (first, team, second, target, off) in pairs)
+        {
+            Play.Launch();
+            foreach (var (kind, by) in new[] { (first, "red"), (second, team) })
+            {
+                GameObject p = Play.Obj(kind);
+                p.SetActive(true);
+                Touch(by);
+                Host.Contact(Play.Obj("Top"), p, ContactKind.TriggerEnter);
+                Play.Wait(0.4f);
+            }
+            Assert.True(Math.Abs(off - Effect(target)) < 0.001f, second);
+        }
+        Play.NoErrors();
+    }
+
+    [Fact]
     public void BeforeAnyoneTouchesTheBallOnlyTheBallPowerUpsWork()
     {
         Play.Launch();
