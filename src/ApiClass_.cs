@@ -328,21 +328,7 @@ public class ApiClass_ : MonoBehaviour
                 doesRegisterRequired = true;
                 int a = UnityEngine.Random.Range(100000, 999999);
 
-                var b = ComputeHash(a.ToString());
-
-                char[] charArray = a.ToString().ToCharArray();
-                Array.Reverse(charArray);
-                string ssdf = null;
-                for (int i = 0; i < charArray.Length; i++)
-                {
-                    ssdf += charArray[i];
-                }
-
-                var g = ComputeHash(ssdf);
-
-                var h = b + g;
-
-                var i_ = h.Substring(16, 32);
+                var i_ = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)).ToLowerInvariant();
 
                 PlayerPrefs.SetString("phone_id", a.ToString());
                 PlayerPrefs.SetString("currentHash", i_);
@@ -414,6 +400,10 @@ public class ApiClass_ : MonoBehaviour
         if ((int)data["status"] == 1)
         {
             print("leaderboard geldi");
+            while (data["users"].Count < nick_.Length)
+            {
+                data["users"].Add(LitJson.JsonMapper.ToObject("{\"username\":\"\",\"score\":\"\"}"));
+            }
             nick_[0].GetComponent<UILabel>().text = data["users"][0]["username"].ToString();
             puan_[0].GetComponent<UILabel>().text = data["users"][0]["score"].ToString();
 
@@ -449,6 +439,10 @@ public class ApiClass_ : MonoBehaviour
     {
         if ((int)data["status"] == 1)
         {
+            while (data["users"].Count < nick_.Length)
+            {
+                data["users"].Add(LitJson.JsonMapper.ToObject("{\"username\":\"\",\"score\":\"\"}"));
+            }
             nick_[0].GetComponent<UILabel>().text = data["users"][0]["username"].ToString();
             puan_[0].GetComponent<UILabel>().text = data["users"][0]["score"].ToString();
 
@@ -645,8 +639,10 @@ public class ApiClass_ : MonoBehaviour
             StopCoroutine("searchingPlayerText");
             StartCoroutine("playerFoundText");
             print("Rakip bulundu 5sn daha bekle. Son hazirliklar.");
+            yield return new WaitForSeconds(2.5f);
             StopCoroutine("playerFoundText");
             StartCoroutine("matchStartingText");
+            yield return new WaitForSeconds(2.5f);
             StopCoroutine("matchStartingText");
             if (PlayerPrefs.GetInt("currentSide") == 0)
             {

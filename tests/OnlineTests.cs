@@ -97,6 +97,8 @@ public class OnlineTests
         string hash = PlayerPrefs.GetString("currentHash");
         Assert.Matches("^[1-9][0-9]{5}$", phone);
         Assert.Matches("^[0-9a-f]{32}$", hash);
+        // The token is drawn at random, not the hash of the phone id sent beside it.
+        Assert.DoesNotContain(hash.Substring(0, 16), Api.ComputeHash(phone));
         Assert.Equal(new[] { "/basketoyunu_new/import.php?openGame&phone_id=" + phone + "&hash=" + hash }, Sent("openGame"));
         Assert.Equal(0f, Alpha("ConnectingToserver"));
         Assert.False(Play.Shown("MultiplayerPanel"));
