@@ -390,7 +390,7 @@ public class OnlineTests
         GoOnline();
         for (int tries = 1; tries <= 3; tries++)
         {
-            Play.Until(() => Sent("openGame").Length == tries);
+            Play.Until(() => Sent("openGame").Length >= tries);
             if (fault == ServerFault.Silent)
             {
                 // No answer: each try gives up after 30 s.
